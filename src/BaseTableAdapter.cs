@@ -56,8 +56,7 @@ namespace dlayer
         {
             get
             {
-                // The object cast compares references and skips any operator overload on Type.
-                if ((object)m_MyType == null)
+                if (m_MyType == null)
                 {
                     m_MyType = GetType();
                 }
@@ -69,7 +68,7 @@ namespace dlayer
         {
             get
             {
-                if ((object)m_CommandCollection == null)
+                if (m_CommandCollection == null)
                 {
                     // Reads the property mCommandCollection declared on the concrete subclass;
                     // DeclaredOnly means a subclass of that subclass must declare it again, and a
@@ -84,7 +83,7 @@ namespace dlayer
         {
             get
             {
-                if ((object)mAdapter2 == null)
+                if (mAdapter2 == null)
                 {
                     // Same lookup for mAdapter2; GetProperty means the subclass must expose it as
                     // a property, not a field.
