@@ -13,7 +13,7 @@ namespace dlayer
 
         SqlCeCommand[] m_CommandCollection;
 
-        SqlCeDataAdapter mAdapter2;
+        SqlCeDataAdapter m_Adapter;
 
         #endregion
 
@@ -83,13 +83,13 @@ namespace dlayer
         {
             get
             {
-                if (mAdapter2 == null)
+                if (m_Adapter == null)
                 {
                     // Same lookup for mAdapter2; GetProperty means the subclass must expose it as
                     // a property, not a field.
-                    mAdapter2 = ((SqlCeDataAdapter)(MyType.InvokeMember("mAdapter2", ((BindingFlags.DeclaredOnly | (BindingFlags.Instance | BindingFlags.Public)) | BindingFlags.NonPublic | BindingFlags.GetProperty), null, this, null)));
+                    m_Adapter = ((SqlCeDataAdapter)(MyType.InvokeMember("mAdapter2", ((BindingFlags.DeclaredOnly | (BindingFlags.Instance | BindingFlags.Public)) | BindingFlags.NonPublic | BindingFlags.GetProperty), null, this, null)));
                 }
-                return mAdapter2;
+                return m_Adapter;
 
             }
         }
